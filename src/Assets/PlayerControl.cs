@@ -46,7 +46,6 @@ public class PlayerControl : MonoBehaviour
                  isGrounded = true;
              }
         }
-            steerSpeed = steerSpeed;
     }
      private void OnTriggerEnter2D(Collider2D other) {
         // Mesaj objesine deyince uyarı ver ve mesajı kaldır
